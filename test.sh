@@ -22,6 +22,7 @@ enter() { get "$1" index.aspx; post "$1" index.aspx TextBox1="$1" Button1=x; get
 
 enter alice; check alice '欢迎alice进入聊天室.*您是第1位访客！'
 enter bob; check bob '欢迎bob进入聊天室.*您是第2位访客！'
+get alice chat.aspx; check alice '您是第1位访客！'
 get guest showchat.aspx; check guest '<span id="Label1"></span><div id="pan">[[:space:]]*</div>'
 post alice chat.aspx TextBox1='1 < 2 & 3' Button3=x; check alice '<input type="text" name="TextBox1"'
 post bob chat.aspx TextBox1=hi Button3=x

@@ -14,23 +14,27 @@ public partial class chat : System.Web.UI.Page
         {
             this.Label2.Text = "欢迎" + HttpUtility.HtmlEncode(Convert.ToString(Session["id"])) + "进入聊天室";
             // Lock so two first visits cannot both see null and both store 1.
+            // Count each session once, so a refresh does not add a visitor that Leave never takes off.
             Application.Lock();
-   
-            if (Application["count"] == null)
+            if (Session["count"] == null)
             {
+                if (Application["count"] == null)
+                {
    
-                Application["count"] = 1;
+                    Application["count"] = 1;
    
-            }
-            else
-            {
+                }
+                else
+                {
    
-                Application["count"] = (int)Application["count"] + 1;
+                    Application["count"] = (int)Application["count"] + 1;
    
+                }
+                Session["count"] = Application["count"];
             }
             Application.UnLock();
     
-            this.Label3.Text = "您是第" +Application["count"]+"位访客！";
+            this.Label3.Text = "您是第" +Session["count"]+"位访客！";
         }
  
     }
@@ -68,6 +72,7 @@ public partial class chat : System.Web.UI.Page
         // fail on the null cast.
         Application["count"] = (int)Application["count"] - 1;
         Application.UnLock();
+        Session.Remove("count");
         Response.Redirect("index.aspx");
     }
 }
