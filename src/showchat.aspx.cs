@@ -19,8 +19,7 @@ public partial class showchat : System.Web.UI.Page
                 this.Label1.Text = "当前在线人数：" + Application["count"].ToString();
                 // The log already holds encoded text plus break tags, so it is emitted as raw
                 // markup.
-                System.Web.UI.LiteralControl l = new System.Web.UI.LiteralControl(Application["chat"].ToString());
-                this.pan.Controls.Add(l);
+                this.pan.Controls.Add(new LiteralControl(Application["chat"].ToString()));
 
 
 
